@@ -9,7 +9,7 @@ public class HomeController : MonoBehaviour
     /// Tracks whether the settings menu is open. It starts false, and each settingBtn press flips
     /// it.
     /// </summary>
-    bool flag;
+    bool settingsOpen;
     public GameObject ExitPanel;
     public GameObject RatePanel;
     public Image sfxbuttonimage, musicbuttonimage;
@@ -19,7 +19,7 @@ public class HomeController : MonoBehaviour
     {
         _instance = this;
         AdsController.instance.RequestBanner(AdSize.Banner, AdPosition.Bottom);
-        flag = false;
+        settingsOpen = false;
         SoundManager._instance.RefreshSound();
     }
 
@@ -67,16 +67,16 @@ public class HomeController : MonoBehaviour
     {
         // When closed, play the opening animation; otherwise play the closing one. The flag is
         // flipped to match.
-        if (flag == false)
+        if (settingsOpen == false)
         {
             settingBtnAnim.GetComponent<Animator>().Play("SettingOpen");
-            flag = true;
+            settingsOpen = true;
         }
 
         else
         {
             settingBtnAnim.GetComponent<Animator>().Play("Setting");
-            flag = false;
+            settingsOpen = false;
         }
     }
 
